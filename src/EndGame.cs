@@ -1,0 +1,75 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Ending scene. While this object is inside cam's frustum, the jumpscare shows, and a left click
+/// starts the finale.
+/// </summary>
+public class EndGame : MonoBehaviour
+{
+    public GameObject target;
+    public GameObject Lights;
+    public GameObject Candles;
+    public Camera cam;
+    public GameObject camEnd;
+    public GameObject cam1;
+    public GameObject Monstro;
+    public GameObject Jumpscare;
+    public GameObject Blood;
+    public AudioSource Chopin;
+    public AudioSource Shout;
+    public AudioSource ShoutHim;
+
+    /// <summary>
+    /// Only this object's pivot point is tested, not its bounds, and the targer argument is
+    /// ignored.
+    /// </summary>
+    bool IsVisible(Camera c, GameObject targer)
+    {
+        var planes = GeometryUtility.CalculateFrustumPlanes(c);
+        var point = transform.position;
+        foreach (var plane in planes)
+        {
+            // Frustum plane normals point inward, so a negative distance means the point is
+            // outside.
+            if (plane.GetDistanceToPoint(point) < 0)
+                return false;
+        }
+        return true;
+    }
+    // Update is called once per frame
+    void Update()
+    {
+        Renderer rend = target.GetComponent<Renderer>();
+
+        if (IsVisible(cam, target))
+        {
+            Jumpscare.SetActive(true);
+            // Each click while visible starts another aa coroutine until target is disabled at the
+            // end of aa.
+            if (Input.GetMouseButtonDown(0))
+            {
+                ShoutHim.Stop();
+                Lights.SetActive(false);
+                StartCoroutine(aa());
+            }
+        }
+    }
+
+
+    IEnumerator aa()
+    {
+        Shout.Play();
+        Chopin.Play();
+        // Four seconds of dark with the shout and music, then the end scene is revealed.
+        yield return new WaitForSeconds(4);
+        Lights.SetActive(true);
+        Candles.SetActive(true);
+        camEnd.SetActive(true);
+        cam1.SetActive(false);
+        Monstro.SetActive(true);
+        Blood.SetActive(true);
+        target.SetActive(false);
+    }
+}

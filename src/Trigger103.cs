@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class Trigger103 : MonoBehaviour
+{
+    /// <summary>
+    /// One-shot trigger that closes off the way with a wall and arms the next trigger.
+    /// </summary>
+    public GameObject Wall;
+    public GameObject Trigger;
+
+    void OnTriggerEnter()
+    {
+        GetComponent<BoxCollider>().enabled = false;
+        Wall.SetActive(true);
+        Trigger.SetActive(true);
+    }
+}
