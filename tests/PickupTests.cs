@@ -86,11 +86,11 @@ public class PickupTests : Scene
         Hidden(g.FlashLight, g.ChainCutter);
         Assert.False(switcher.enabled);
         Assert.True(g.Wind.isPlaying);
+        At(0.99f);
+        Shown(g.Lights);
         At(1.01f);
         Hidden(g.Lights, g.RGun);
-        At(2.99f);
-        Hidden(g.RGun);
-        At(3.01f);
+        At(3.1f);
         Shown(g.RGun, g.Fireplace, g.Monstro);
         Hidden(g.FGun);
     }

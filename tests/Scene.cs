@@ -74,13 +74,14 @@ public abstract class Scene
     }
 
     /// <summary>
-    /// Runs 50 frames a second until game time t, and one frame at t.
+    /// Runs 100 frames a second until game time t, and one frame at t. A coroutine resumes on the
+    /// first frame after its wait, so each step after the first may come up to a frame late.
     /// </summary>
     protected static void At(float t)
     {
         while (Time.time < t)
         {
-            Engine.Frame(Math.Min(0.02f, t - Time.time));
+            Engine.Frame(Math.Min(0.01f, t - Time.time));
         }
         Engine.Frame(0);
     }
