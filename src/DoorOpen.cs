@@ -31,6 +31,10 @@ public class DoorOpen : MonoBehaviour
         {
             extraCross.SetActive(true);
         }
+        else
+        {
+            extraCross.SetActive(false);
+        }
 
         if (Input.GetKeyDown(KeyCode.E) && TheDistance <= 1.5f)
         {

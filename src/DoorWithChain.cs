@@ -25,6 +25,10 @@ public class DoorWithChain : MonoBehaviour
         {
             extraCross.SetActive(true);
         }
+        else
+        {
+            extraCross.SetActive(false);
+        }
         if (Input.GetKeyDown(KeyCode.E) && TheDistance <= 1.5f)
         {
             //Switch

@@ -20,6 +20,7 @@ public class EndGame : MonoBehaviour
     public AudioSource Chopin;
     public AudioSource Shout;
     public AudioSource ShoutHim;
+    bool Clicked;
 
     /// <summary>
     /// Only this object's pivot point is tested, not its bounds, and the targer argument is
@@ -46,10 +47,10 @@ public class EndGame : MonoBehaviour
         if (IsVisible(cam, target))
         {
             Jumpscare.SetActive(true);
-            // Each click while visible starts another aa coroutine until target is disabled at the
-            // end of aa.
-            if (Input.GetMouseButtonDown(0))
+            // Only the first click while visible starts aa; later clicks do nothing.
+            if (Input.GetMouseButtonDown(0) && !Clicked)
             {
+                Clicked = true;
                 ShoutHim.Stop();
                 Lights.SetActive(false);
                 StartCoroutine(aa());

@@ -12,6 +12,8 @@ public class PauseMenu : MonoBehaviour
 
     public GameObject pauseMenuUI;
     public GameObject player;
+    // Whether Pause found the controller on; an open note or keypad may have turned it off.
+    private bool ControllerWasOn;
 
     private void Update()
     {
@@ -33,7 +35,10 @@ public class PauseMenu : MonoBehaviour
     public void Resume()
     {
         pauseMenuUI.SetActive(false);
-        player.GetComponent<FirstPersonController>().enabled = true;
+        if (ControllerWasOn)
+        {
+            player.GetComponent<FirstPersonController>().enabled = true;
+        }
         Cursor.visible = false;
         Cursor.lockState = CursorLockMode.Locked;
         // A timeScale of 1 resumes WaitForSeconds coroutines and physics that were frozen while
@@ -45,6 +50,7 @@ public class PauseMenu : MonoBehaviour
 
     public void Pause()
     {
+        ControllerWasOn = player.GetComponent<FirstPersonController>().enabled;
         player.GetComponent<FirstPersonController>().enabled = false;
         Cursor.visible = true;
         Cursor.lockState = CursorLockMode.None;

@@ -12,6 +12,7 @@ public class DoorTests : Scene
         Show(d.Key);
         E(d, 2.5f);
         Assert.True(ColliderOn(d));
+        Hidden(d.extraCross);
         E(d, 1.5f);
         Assert.True(Plays(d.TheDoor, "DoorOpen") && d.DoorOpenSound.isPlaying);
         Assert.False(ColliderOn(d));
@@ -40,8 +41,10 @@ public class DoorTests : Scene
     public void DoorWithChainCutsThenOpensTwoSecondsLater()
     {
         var d = Add<DoorWithChain>();
+        Show(d.extraCross);
         E(d, 2.5f);
         Assert.True(ColliderOn(d));
+        Hidden(d.extraCross);
         E(d, 1.5f);
         Assert.True(Plays(d.Door, "ChainCut"));
         At(1.99f);

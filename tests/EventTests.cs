@@ -396,7 +396,7 @@ public class EventTests : Scene
     {
         var e = Add<EndGame>();
         e.cam = Obj("Camera").AddComponent<Camera>();
-        e.target = e.gameObject;
+        Show(e.target);
         e.transform.position = new Vector3(0, 0, -5);
         Show(e.Lights, e.cam1);
         e.ShoutHim.Play();
@@ -413,6 +413,8 @@ public class EventTests : Scene
         Hidden(e.Candles);
         At(4.01f);
         Shown(e.Lights, e.Candles, e.camEnd, e.Monstro, e.Blood);
-        Hidden(e.cam1, e.gameObject);
+        Hidden(e.cam1, e.target);
+        Press(KeyCode.Mouse0);
+        Shown(e.Lights);
     }
 }

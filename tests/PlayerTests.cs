@@ -121,6 +121,15 @@ public class PlayerTests : Scene
         At(7.01f);
         Hidden(lights.lights);
 
+        var note = Add<Papers>();
+        note.player = menu.player;
+        E(note, 1.5f);
+        Press(KeyCode.P);
+        Press(KeyCode.P);
+        Assert.False(controller.enabled);
+        Press(KeyCode.Escape);
+        Assert.True(controller.enabled);
+
         menu.QUIT();
         Assert.False(Application.isPlaying);
     }
