@@ -47,19 +47,19 @@ public class EndGame : MonoBehaviour
         if (IsVisible(cam, target))
         {
             Jumpscare.SetActive(true);
-            // Only the first click while visible starts aa; later clicks do nothing.
+            // Only the first click while visible starts the finale; later clicks do nothing.
             if (Input.GetMouseButtonDown(0) && !Clicked)
             {
                 Clicked = true;
                 ShoutHim.Stop();
                 Lights.SetActive(false);
-                StartCoroutine(aa());
+                StartCoroutine(Finale());
             }
         }
     }
 
 
-    IEnumerator aa()
+    IEnumerator Finale()
     {
         Shout.Play();
         Chopin.Play();
