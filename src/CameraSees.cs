@@ -43,8 +43,6 @@ public class CameraSees : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        Renderer rend = target.GetComponent<Renderer>();
-
         // A new coroutine starts every visible frame. Each branch ends by disabling target, which
         // stops Update, except branch 3, which sets C first so later starts do nothing.
         if (IsVisible(cam, target))

@@ -42,8 +42,6 @@ public class EndGame : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        Renderer rend = target.GetComponent<Renderer>();
-
         if (IsVisible(cam, target))
         {
             Jumpscare.SetActive(true);

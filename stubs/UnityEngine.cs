@@ -281,10 +281,6 @@ namespace UnityEngine
         public Vector3 size = Vector3.one;
     }
 
-    public class Renderer : Component
-    {
-    }
-
     public class Camera : Behaviour
     {
         public float fieldOfView = 60;
