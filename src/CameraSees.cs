@@ -26,9 +26,9 @@ public class CameraSees : MonoBehaviour
     }
 
     /// <summary>
-    /// The same pivot-only frustum test as in EndGame, and targer is unused.
+    /// The same pivot-only frustum test as in EndGame, and the target argument is unused.
     /// </summary>
-    bool IsVisible(Camera c, GameObject targer)
+    bool IsVisible(Camera c, GameObject target)
     {
         var planes = GeometryUtility.CalculateFrustumPlanes(c);
         var point = transform.position;

@@ -23,10 +23,10 @@ public class EndGame : MonoBehaviour
     bool Clicked;
 
     /// <summary>
-    /// Only this object's pivot point is tested, not its bounds, and the targer argument is
+    /// Only this object's pivot point is tested, not its bounds, and the target argument is
     /// ignored.
     /// </summary>
-    bool IsVisible(Camera c, GameObject targer)
+    bool IsVisible(Camera c, GameObject target)
     {
         var planes = GeometryUtility.CalculateFrustumPlanes(c);
         var point = transform.position;
