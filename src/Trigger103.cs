@@ -1,10 +1,10 @@
 using UnityEngine;
 
+/// <summary>
+/// One-shot trigger that closes off the way with a wall and arms the next trigger.
+/// </summary>
 public class Trigger103 : MonoBehaviour
 {
-    /// <summary>
-    /// One-shot trigger that closes off the way with a wall and arms the next trigger.
-    /// </summary>
     public GameObject Wall;
     public GameObject Trigger;
 
